@@ -92,8 +92,8 @@ namespace EvilGeniusChessEngine {
             byte piece = map.map[pos];
             byte pieceColor = PieceHelper.GetPieceColor(piece);
             byte pieceType = PieceHelper.GetPieceType(piece, pieceColor);
-            // This is true when the side to move is the side at the bottom. It only chooses which
-            // square is mirrored for the position-value lookup.
+            // This is true when the side to move is the side at the bottom. It only chooses whether
+            // the squares are mirrored for the position-value lookup.
             bool redDown = nowDown == nowPlay;
             if (pieceColor == nowPlay) { //驱动棋子走棋
                 if (pieceType == Piece.p) {
@@ -115,8 +115,8 @@ namespace EvilGeniusChessEngine {
                                     eatMoves.Add(move);
                                     // Example: with redDown true, a target of 0x46 (row 4, column
                                     // 6) is looked up as row 11, which is 0xb6. The origin is
-                                    // looked up as it stands.
-                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                                    // mirrored the same way.
+                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                     continue;
                                 }
                             }
@@ -130,7 +130,7 @@ namespace EvilGeniusChessEngine {
                             }
                             else if (checkResult == 2) {
                                 eatMoves.Add(move);
-                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                             }
                         }
                     }
@@ -148,7 +148,7 @@ namespace EvilGeniusChessEngine {
                                 }
                                 else if (checkResult == 2) {
                                     eatMoves.Add(move);
-                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                     continue;
                                 }
                                 else {
@@ -165,7 +165,7 @@ namespace EvilGeniusChessEngine {
                             }
                             else if (checkResult == 2) {
                                 eatMoves.Add(move);
-                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                             }
                         }
                     }
@@ -197,7 +197,7 @@ namespace EvilGeniusChessEngine {
                             var move2 = MoveHelper.GetMove(pos, l);
                             if (checkResult2 == 2) {
                                 eatMoves.Add(move2);
-                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                 break;
                             }
                             else if (checkResult2 == 0) {
@@ -232,7 +232,7 @@ namespace EvilGeniusChessEngine {
                             var move2 = MoveHelper.GetMove(pos, l);
                             if (checkResult2 == 2) {
                                 eatMoves.Add(move2);
-                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                 break;
                             }
                             else if (checkResult2 == 0) {
@@ -263,7 +263,7 @@ namespace EvilGeniusChessEngine {
                             var move2 = MoveHelper.GetMove(pos, l);
                             if (checkResult2 == 2) {
                                 eatMoves.Add(move2);
-                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                 break;
                             }
                             else if (checkResult2 == 0) {
@@ -294,7 +294,7 @@ namespace EvilGeniusChessEngine {
                             var move2 = MoveHelper.GetMove(pos, l);
                             if (checkResult2 == 2) {
                                 eatMoves.Add(move2);
-                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                 break;
                             }
                             else if (checkResult2 == 0) {
@@ -325,7 +325,7 @@ namespace EvilGeniusChessEngine {
                         }
                         else if (checkResult == 2) {
                             eatMoves.Add(move);
-                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                             break;
                         }
                         else {
@@ -345,7 +345,7 @@ namespace EvilGeniusChessEngine {
                         }
                         else if (checkResult == 2) {
                             eatMoves.Add(move);
-                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                             break;
                         }
                         else {
@@ -365,7 +365,7 @@ namespace EvilGeniusChessEngine {
                         }
                         else if (checkResult == 2) {
                             eatMoves.Add(move);
-                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                             break;
                         }
                         else {
@@ -385,7 +385,7 @@ namespace EvilGeniusChessEngine {
                         }
                         else if (checkResult == 2) {
                             eatMoves.Add(move);
-                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                             break;
                         }
                         else {
@@ -411,7 +411,7 @@ namespace EvilGeniusChessEngine {
                                 }
                                 else if (checkResult == 2) {
                                     eatMoves.Add(move);
-                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                     continue;
                                 }
                                 else {
@@ -438,7 +438,7 @@ namespace EvilGeniusChessEngine {
                                 }
                                 else if (checkResult == 2) {
                                     eatMoves.Add(move);
-                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                     continue;
                                 }
                                 else {
@@ -456,7 +456,7 @@ namespace EvilGeniusChessEngine {
                                 }
                                 else if (checkResult == 2) {
                                     eatMoves.Add(move);
-                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                     continue;
                                 }
                                 else {
@@ -480,7 +480,7 @@ namespace EvilGeniusChessEngine {
                             }
                             else if (checkResult == 2) {
                                 eatMoves.Add(move);
-                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                 continue;
                             }
                             else {
@@ -502,7 +502,7 @@ namespace EvilGeniusChessEngine {
                             }
                             else if (checkResult == 2) {
                                 eatMoves.Add(move);
-                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? pos : (15 - pos / 16) * 16 + pos % 16];
+                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                 continue;
                             }
                             else {
