@@ -20,8 +20,7 @@ namespace EvilGeniusChessEngine {
         public static int[] GetStartPosAndToPos(int move) {
             // This reverses GetMove: 0x3646 splits into {0x36, 0x46}. The mask keeps only the low
             // byte, so a to-square above 255 would not come back intact.
-            int[] StartPosAndToPos = new int[2] { move >> 8, move & 0xff };
-            return StartPosAndToPos;
+            return new int[2] { move >> 8, move & 0xff };
         }
         /// <summary>
         /// 取消上一个走法
@@ -39,9 +38,9 @@ namespace EvilGeniusChessEngine {
         public static int[] GoMove(int move) {
             // The record is {from, piece on from, to, piece on to} and is read before the board
             // changes. CancleMove needs exactly this layout.
-            var tem = GetStartPosAndToPos(move);
-            int fromPos = tem[0];
-            int toPos = tem[1];
+            var startPosAndToPos = GetStartPosAndToPos(move);
+            int fromPos = startPosAndToPos[0];
+            int toPos = startPosAndToPos[1];
             int[] goBackData = new int[4] { fromPos, EngineProperty.Map.map[fromPos], toPos, EngineProperty.Map.map[toPos] };
             // The destination is written before the origin is cleared. If from and to were the
             // same square, the piece would be erased.
