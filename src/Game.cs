@@ -93,7 +93,7 @@ namespace EvilGeniusChessEngine {
             byte pieceType = PieceHelper.GetPieceType(piece, pieceColor);
             // This is true when the side to move is the side at the bottom. It only chooses whether
             // the squares are mirrored for the position-value lookup.
-            bool redDown = nowDown == nowPlay;
+            bool nowPlayDown = nowDown == nowPlay;
             if (pieceColor == nowPlay) { //驱动棋子走棋
                 if (pieceType == Piece.p) {
                     if (pieceColor == nowDown) {
@@ -112,10 +112,10 @@ namespace EvilGeniusChessEngine {
                                 }
                                 else if (checkResult == 2) {
                                     eatMoves.Add(move);
-                                    // Example: with redDown true, a target of 0x46 (row 4, column
+                                    // Example: with nowPlayDown true, a target of 0x46 (row 4, column
                                     // 6) is looked up as row 11, which is 0xb6. The origin is
                                     // mirrored the same way.
-                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                     continue;
                                 }
                             }
@@ -129,7 +129,7 @@ namespace EvilGeniusChessEngine {
                             }
                             else if (checkResult == 2) {
                                 eatMoves.Add(move);
-                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                             }
                         }
                     }
@@ -147,7 +147,7 @@ namespace EvilGeniusChessEngine {
                                 }
                                 else if (checkResult == 2) {
                                     eatMoves.Add(move);
-                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                     continue;
                                 }
                                 else {
@@ -164,7 +164,7 @@ namespace EvilGeniusChessEngine {
                             }
                             else if (checkResult == 2) {
                                 eatMoves.Add(move);
-                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                             }
                         }
                     }
@@ -196,7 +196,7 @@ namespace EvilGeniusChessEngine {
                             var move2 = MoveHelper.GetMove(pos, l);
                             if (checkResult2 == 2) {
                                 eatMoves.Add(move2);
-                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                 break;
                             }
                             else if (checkResult2 == 0) {
@@ -231,7 +231,7 @@ namespace EvilGeniusChessEngine {
                             var move2 = MoveHelper.GetMove(pos, l);
                             if (checkResult2 == 2) {
                                 eatMoves.Add(move2);
-                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                 break;
                             }
                             else if (checkResult2 == 0) {
@@ -262,7 +262,7 @@ namespace EvilGeniusChessEngine {
                             var move2 = MoveHelper.GetMove(pos, l);
                             if (checkResult2 == 2) {
                                 eatMoves.Add(move2);
-                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                 break;
                             }
                             else if (checkResult2 == 0) {
@@ -293,7 +293,7 @@ namespace EvilGeniusChessEngine {
                             var move2 = MoveHelper.GetMove(pos, l);
                             if (checkResult2 == 2) {
                                 eatMoves.Add(move2);
-                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                                eatSortTable[move2] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - l / 16) * 16 + l % 16 : l] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                 break;
                             }
                             else if (checkResult2 == 0) {
@@ -324,7 +324,7 @@ namespace EvilGeniusChessEngine {
                         }
                         else if (checkResult == 2) {
                             eatMoves.Add(move);
-                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                             break;
                         }
                         else {
@@ -344,7 +344,7 @@ namespace EvilGeniusChessEngine {
                         }
                         else if (checkResult == 2) {
                             eatMoves.Add(move);
-                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                             break;
                         }
                         else {
@@ -364,7 +364,7 @@ namespace EvilGeniusChessEngine {
                         }
                         else if (checkResult == 2) {
                             eatMoves.Add(move);
-                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                             break;
                         }
                         else {
@@ -384,7 +384,7 @@ namespace EvilGeniusChessEngine {
                         }
                         else if (checkResult == 2) {
                             eatMoves.Add(move);
-                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                            eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                             break;
                         }
                         else {
@@ -410,7 +410,7 @@ namespace EvilGeniusChessEngine {
                                 }
                                 else if (checkResult == 2) {
                                     eatMoves.Add(move);
-                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                     continue;
                                 }
                                 else {
@@ -437,7 +437,7 @@ namespace EvilGeniusChessEngine {
                                 }
                                 else if (checkResult == 2) {
                                     eatMoves.Add(move);
-                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                     continue;
                                 }
                                 else {
@@ -455,7 +455,7 @@ namespace EvilGeniusChessEngine {
                                 }
                                 else if (checkResult == 2) {
                                     eatMoves.Add(move);
-                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                                    eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                     continue;
                                 }
                                 else {
@@ -479,7 +479,7 @@ namespace EvilGeniusChessEngine {
                             }
                             else if (checkResult == 2) {
                                 eatMoves.Add(move);
-                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                 continue;
                             }
                             else {
@@ -501,7 +501,7 @@ namespace EvilGeniusChessEngine {
                             }
                             else if (checkResult == 2) {
                                 eatMoves.Add(move);
-                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, redDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
+                                eatSortTable[move] = PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - toPos / 16) * 16 + toPos % 16 : toPos] - PosValueTable.PiecePosValue[pieceType - 1, nowPlayDown ? (15 - pos / 16) * 16 + pos % 16 : pos];
                                 continue;
                             }
                             else {
