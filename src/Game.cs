@@ -394,7 +394,7 @@ namespace EvilGeniusChessEngine {
                     #endregion
                 }
                 else if (pieceType == Piece.n) {
-                    #region night
+                    #region knight
                     // Knight: each of the four leg squares, pos + ccKingDelta[i], guards the two
                     // targets in ccKnightDelta[i]. If the leg square is occupied, both targets are
                     // skipped.
